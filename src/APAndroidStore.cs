@@ -1,0 +1,9 @@
+/// <summary>
+/// Values follow declaration order from 0, so reordering changes them.
+/// </summary>
+public enum APAndroidStore
+{
+    GooglePlay,
+    AmazonAppstore,
+    SamsungApps
+}
