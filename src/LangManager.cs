@@ -2,6 +2,41 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public partial class LangManager : MonoBehaviour {
+	public static LangManager LM;
+	// The text tables by language (see LangCreate / LangItemCreate); only Lang[LangType] is filled.
+	public Dictionary<string,string>[] Lang;
+	// The AI nicknames by language (see AINAME / getAINAME).
+	public System.Collections.ArrayList[] AIName;
+	// 0 English, 1 Korean, 2 Japanese, 3 Thai, 4 Indonesian, 5 German, 6 French.
+	public int LangType;
+
+	void Awake () {
+		LM=this;
+		switch(Application.systemLanguage){
+			case SystemLanguage.Korean: LangType=1; break;
+			case SystemLanguage.Japanese: LangType=2; break;
+			case SystemLanguage.Thai: LangType=3; break;
+			case SystemLanguage.Indonesian: LangType=4; break;
+			case SystemLanguage.German: LangType=5; break;
+			case SystemLanguage.French: LangType=6; break;
+			// English and every other language.
+			default: LangType=0; break;
+		}
+		LangCreate(LangType);
+		LangItemCreate(LangType);
+		AINAME(LangType);
+	}
+
+	/// <summary>
+	/// The text of key in the current language; the key itself when that language lacks it.
+	/// </summary>
+	public string getLang (string key) {
+		string text;
+		if(Lang[LangType]!=null && Lang[LangType].TryGetValue(key, out text)){
+			return text;
+		}
+		return key;
+	}
 
 
     /// <summary>

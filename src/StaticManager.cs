@@ -28,6 +28,7 @@ public class StaticManager : MonoBehaviour
 
     public static int GameWaitTime = 10;
     public static int GameReadyTime = 45;
+    public static int GameStartTime = 180;
 
     public static int MapCount = 13;
 

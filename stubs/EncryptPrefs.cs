@@ -1,0 +1,46 @@
+// Stand-in for AvoEx EncryptPrefs: reads and writes UnityEngine.PlayerPrefs plainly, with no encryption.
+using UnityEngine;
+
+namespace AvoEx {
+	public static class EncryptPrefs {
+		public static float GetFloat (string key) {
+			return PlayerPrefs.GetFloat(key);
+		}
+
+		public static float GetFloat (string key, float defaultValue) {
+			return PlayerPrefs.GetFloat(key, defaultValue);
+		}
+
+		public static void SetFloat (string key, float value) {
+			PlayerPrefs.SetFloat(key, value);
+		}
+
+		public static int GetInt (string key) {
+			return PlayerPrefs.GetInt(key);
+		}
+
+		public static int GetInt (string key, int defaultValue) {
+			return PlayerPrefs.GetInt(key, defaultValue);
+		}
+
+		public static void SetInt (string key, int value) {
+			PlayerPrefs.SetInt(key, value);
+		}
+
+		public static string GetString (string key) {
+			return PlayerPrefs.GetString(key);
+		}
+
+		public static string GetString (string key, string defaultValue) {
+			return PlayerPrefs.GetString(key, defaultValue);
+		}
+
+		public static void SetString (string key, string value) {
+			PlayerPrefs.SetString(key, value);
+		}
+
+		public static void Save () {
+			PlayerPrefs.Save();
+		}
+	}
+}
