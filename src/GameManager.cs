@@ -177,14 +177,14 @@ public class GameManager : MonoBehaviour {
 		int taggers=Mathf.Max(1,names.Count/4);
 		ArrayList red=new ArrayList();
 		while(red.Count<taggers){
-			object n=names[Random.Range(0,names.Count)];
+			int n=Random.Range(0,names.Count);
 			if(!red.Contains(n)){red.Add(n);}
 		}
 		inGamePlayerCount=names.Count;
 		myPC=null;
 		for(int i=0;i<names.Count;i++){
 			bool local=PhotonNetwork.inRoom && i==0;
-			Player_Controller pc=SpawnPlayer((string)names[i],red.Contains(names[i]),!local,false);
+			Player_Controller pc=SpawnPlayer((string)names[i],red.Contains(i),!local,false);
 			if(local){
 				myPC=pc;
 				ViewManager.VM.Alert.addText(LangManager.LM.getLang(Team==PunTeams.Team.red?"taggerteam":"hideteam"),3f);
