@@ -25,7 +25,7 @@ public static class Host
 		{
 			case "call":
 				// call <object path> <Component>.<Method> [argument]; the path may hold spaces.
-				int m = Array.FindLastIndex(w, x => x.Contains("."));
+				int m = Array.FindIndex(w, x => x.Contains("."));
 				Call(string.Join(" ", w, 1, m - 1), w[m], m + 1 < w.Length ? string.Join(" ", w, m + 1, w.Length - m - 1) : null);
 				Engine.Frame();
 				return null;
