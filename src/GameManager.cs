@@ -105,8 +105,14 @@ public class GameManager : MonoBehaviour {
 
 	PhotonView Phase (string name,int seconds) {
 		int end=(int)PhotonNetwork.time+seconds;
-		ViewManager.VM.Count.setCountTimestamp(end);
 		return PhotonNetwork.Instantiate(name,Vector3.zero,Quaternion.identity,0,new object[]{end}).GetComponent<PhotonView>();
+	}
+	/// <summary>
+	/// The countdown to the phase's end. Only a count in progress blocks a new setCount (the
+	/// revived hider's), so the seek's is started for its last seconds only.
+	/// </summary>
+	void Count (PhotonView phase) {
+		ViewManager.VM.Count.setCountTimestamp((int)phase.instantiationData[0]);
 	}
 	int Left (PhotonView phase) {
 		return (int)((int)phase.instantiationData[0]-PhotonNetwork.time);
@@ -119,6 +125,7 @@ public class GameManager : MonoBehaviour {
 	IEnumerator Round () {
 		while(PhotonNetwork.isMasterClient){
 			GameWait=Phase("GameWait",StaticManager.GameWaitTime);
+			Count(GameWait);
 			ViewManager.VM.Info.addText(LangManager.LM.getLang("gamewait"),2f);
 			while(Left(GameWait)>0){yield return null;}
 
@@ -128,6 +135,7 @@ public class GameManager : MonoBehaviour {
 			yield return null;
 			Spawn();
 			GameReady=Phase("GameReady",StaticManager.GameReadyTime);
+			Count(GameReady);
 			while(Left(GameReady)>0){yield return null;}
 
 			PhotonNetwork.Destroy(GameReady.gameObject);
@@ -157,7 +165,7 @@ public class GameManager : MonoBehaviour {
 				}
 				if(!timechk && GameTimes<=10){
 					timechk=true;
-					ViewManager.VM.Count.setCountTimestamp((int)GameStart.instantiationData[0]);
+					Count(GameStart);
 				}
 				if(Hider.childCount==0){end="seekwin";}
 				else if(Seeker.childCount==0){end="hidewin";}
