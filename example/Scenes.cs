@@ -135,7 +135,7 @@ public static class Scenes
 		Obj("NickInput", VM.Login).AddComponent<NickButton>().Nick = VM.Login;
 
 		VM.Menu = Obj("Menu", root);
-		UIManager UM = VM.Menu.AddComponent<UIManager>();
+		UIManager UM = root.AddComponent<UIManager>();
 		VM.UM = UM;
 		UM.Option = Obj("Option", VM.Menu);
 		UISlider s = Obj("Sound", UM.Option).AddComponent<UISlider>();
@@ -149,10 +149,6 @@ public static class Scenes
 		UM.Channel = Obj("Channel", VM.Menu);
 		UM.NickChange = Obj("NickChange", VM.Menu);
 		Obj("NickInput", UM.NickChange).AddComponent<NickButton>().Nick = UM.NickChange;
-		UM.List = Label("List", VM.Menu, false).gameObject;
-		UM.List.AddComponent<UI_UserList>();
-		UM.List2 = Obj("List2", VM.Menu, false);
-		UM.List2.AddComponent<ListUserBlock>().UP = UM.List2.AddComponent<UIPopupList>();
 		UM.ServerB = Button("ServerB", VM.Menu);
 		UM.ChannelB = Button("ChannelB", VM.Menu);
 		UM.OptionB = Button("OptionB", VM.Menu);
@@ -187,6 +183,10 @@ public static class Scenes
 		for (int i = 0; i < 5; i++) GM.HM.Hearts[i] = Obj("Heart " + i, hearts);
 
 		VM.InfoPanel = Obj("InfoPanel", root);
+		UM.List = Label("List", VM.InfoPanel, false).gameObject;
+		UM.List.AddComponent<UI_UserList>();
+		UM.List2 = Obj("List2", VM.InfoPanel, false);
+		UM.List2.AddComponent<ListUserBlock>().UP = UM.List2.AddComponent<UIPopupList>();
 		GameObject chat = Obj("Chat", VM.InfoPanel);
 		GM.UTL = chat.AddComponent<UITextList>();
 		GameObject chatButton = Button("ChatButton", VM.InfoPanel);

@@ -8,7 +8,7 @@ public class MenuTests
 	/// <summary>The names of the objects that show, in order.</summary>
 	static string Shown(params GameObject[] list) { return string.Join(" ", list.Where(g => g.activeInHierarchy).Select(g => g.name)); }
 	static string Screens() { ViewManager vm = ViewManager.VM; return Shown(vm.Login, vm.Menu, vm.Game, vm.Joystick, vm.InfoPanel, vm.Reconnect); }
-	static string Ui(string method) { Host.Handle("call UI Root/Menu UIManager." + method); UIManager um = ViewManager.VM.UM; return Shown(um.TaggerPanel, um.ObjectPanel, um.ShopPanel, um.JoinPanel, um.Option, um.Server, um.Channel, um.NickChange, um.List, um.List2); }
+	static string Ui(string method) { Host.Handle("call UI Root UIManager." + method); UIManager um = ViewManager.VM.UM; return Shown(um.TaggerPanel, um.ObjectPanel, um.ShopPanel, um.JoinPanel, um.Option, um.Server, um.Channel, um.NickChange, um.List, um.List2); }
 	static string Buttons() { UIManager um = ViewManager.VM.UM; return string.Join(" ", new[] { um.ServerB, um.ChannelB, um.OptionB }.Select(b => b.GetComponent<BoxCollider>().enabled + ":" + b.GetComponent<UITexture>().fillAmount.ToString("0.00"))); }
 
 	[Fact]

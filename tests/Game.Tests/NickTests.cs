@@ -86,7 +86,7 @@ public class NickTests
 		Through(server.Port, () =>
 		{
 			Game.Boot("Old", 350);
-			Host.Handle("call UI Root/Menu UIManager.NickChangeOpen");
+			Host.Handle("call UI Root UIManager.NickChangeOpen");
 			Host.Handle(Change + "OnChanged Newer");
 			Engine.Run(0.1f);
 			Assert.Equal("Newer", Nick());
@@ -95,7 +95,7 @@ public class NickTests
 			Assert.Equal("50", ViewManager.VM.GoldText.text);
 			Assert.False(Shown(ViewManager.VM.UM.NickChange));
 
-			Host.Handle("call UI Root/Menu UIManager.NickChangeOpen");
+			Host.Handle("call UI Root UIManager.NickChangeOpen");
 			Host.Handle(Change + "OnChanged Other");
 			Assert.Equal("Newer Welcome!|Insufficient coins!", Alerts(5f));
 			Assert.Equal("Newer", Nick());
@@ -116,7 +116,7 @@ public class NickTests
 			Host.Handle(Login + "OnClicked Taken");
 			Engine.Run(0.1f);
 			Game.Boot("Old", 300);
-			Host.Handle("call UI Root/Menu UIManager.NickChangeOpen");
+			Host.Handle("call UI Root UIManager.NickChangeOpen");
 			Host.Handle(Change + "OnChanged ab");
 			Host.Handle(Change + "OnChanged Taken");
 			Assert.Equal(300, GameManager.GM.getGold());

@@ -18,14 +18,13 @@ static class Ui
 		return spans;
 	}
 
-	/// <summary>In a game with Bob, another client, then back in the menu (the room's lobby) with the lists open.</summary>
+	/// <summary>In a game with Bob, another client, with the lists open.</summary>
 	public static void ListsInRoom()
 	{
 		Game.Boot("Tester");
 		Host.Handle("call GameManager GameManager.JoinGame");
 		Host.Handle("remote Bob");
-		ViewManager.VM.inMenu();
-		Host.Handle("call UI Root/Menu UIManager.ListOpen");
+		Host.Handle("call UI Root UIManager.ListOpen");
 	}
 }
 
@@ -171,7 +170,7 @@ public class OptionTests
 		Host.Handle("call SoundManager SoundManager.MusicChange 0.2");
 		Assert.Equal(0.3f, AudioListener.volume);
 		Assert.Equal(0.2f, SoundManager.SM.Music.volume);
-		Host.Handle("call UI Root/Menu UIManager.OptionOpen");
+		Host.Handle("call UI Root UIManager.OptionOpen");
 		Assert.Equal(0.3f, GameObject.Find("UI Root/Menu/Option/Sound").GetComponent<UISlider>().value);
 		Assert.Equal(0.2f, GameObject.Find("UI Root/Menu/Option/Music").GetComponent<UISlider>().value);
 
@@ -185,7 +184,7 @@ public class OptionTests
 	public void SecretIgnoresTheFirstChangeThenSetsTheModeAndShowsItsNoteForEightSeconds()
 	{
 		Game.Boot("Tester");
-		Host.Handle("call UI Root/Menu UIManager.OptionOpen");
+		Host.Handle("call UI Root UIManager.OptionOpen");
 		GameObject note = GameObject.Find("UI Root/Menu/Option/Secret").GetComponent<Secret>().t;
 		Host.Handle("call UI Root/Menu/Option/Secret Secret.OnChange true");
 		Assert.False(GameManager.GM.Secret);
@@ -211,7 +210,7 @@ public class OptionTests
 			Game.Boot("Tester");
 			Application.platform = p;
 			Host.Boot(null);
-			Host.Handle("call UI Root/Menu UIManager.OptionOpen");
+			Host.Handle("call UI Root UIManager.OptionOpen");
 			Assert.Equal(p == RuntimePlatform.Android, GameObject.Find("UI Root/Menu/Option/Review") != null);
 		}
 		UILabel nick = GameObject.Find("UI Root/Menu/NickColor").GetComponent<UILabel>();
@@ -226,7 +225,7 @@ public class PlayerListTests
 	public void TheUserListMarksTheLocalPlayerAndHidesWhenNobodyIsIn()
 	{
 		Game.Boot("Tester");
-		Host.Handle("call UI Root/Menu UIManager.ListOpen");
+		Host.Handle("call UI Root UIManager.ListOpen");
 		Assert.False(ViewManager.VM.UM.List.activeSelf);
 
 		Ui.ListsInRoom();
@@ -273,20 +272,20 @@ public class BlockTests
 		Assert.Contains("[FFFFFF]Bob", items);
 		Assert.DoesNotContain(items, x => x.Contains("Tester"));
 
-		Host.Handle("call UI Root/Menu/List2 ListUserBlock.Block [FFFFFF]Bob");
+		Host.Handle("call UI Root/InfoPanel/List2 ListUserBlock.Block [FFFFFF]Bob");
 		Assert.False(panel.activeSelf);
 		Assert.Equal("[FFC19E]Bob OFF", chat.Last());
-		Host.Handle("call UI Root/Menu UIManager.ListOpen");
+		Host.Handle("call UI Root UIManager.ListOpen");
 		Assert.Single(items, x => x.EndsWith("Bob"));
 		Assert.Contains("[FF0000]Bob", items);
 
-		Host.Handle("call UI Root/Menu/List2 ListUserBlock.Block [FF0000]Bob");
+		Host.Handle("call UI Root/InfoPanel/List2 ListUserBlock.Block [FF0000]Bob");
 		Assert.Equal("[FFC19E]Bob ON", chat.Last());
-		Host.Handle("call UI Root/Menu UIManager.ListOpen");
+		Host.Handle("call UI Root UIManager.ListOpen");
 		Assert.Contains("[FFFFFF]Bob", items);
 
 		int lines = chat.Count;
-		Host.Handle("call UI Root/Menu/List2 ListUserBlock.Block nobody");
+		Host.Handle("call UI Root/InfoPanel/List2 ListUserBlock.Block nobody");
 		Assert.False(panel.activeSelf);
 		Assert.Equal(lines, chat.Count);
 		Assert.Empty(Engine.Errors);
