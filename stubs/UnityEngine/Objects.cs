@@ -36,9 +36,7 @@ namespace UnityEngine
 			Engine.TransformOf(o).SetParent(parent, false);
 			return o;
 		}
-		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original); }
 		public static void Destroy(Object obj) { Engine.Destroy(obj); }
-		public static void DontDestroyOnLoad(Object obj) { }
 		public static T[] FindObjectsOfType<T>() where T : Component
 		{
 			List<T> l = new List<T>();
@@ -112,11 +110,6 @@ namespace UnityEngine
 			foreach (Component c in components) if (!c.destroyed && c is T) l.Add(c as T);
 			return l.ToArray();
 		}
-		public T GetComponentInChildren<T>() where T : class
-		{
-			foreach (GameObject g in Engine.Subtree(this)) { T c = g.GetComponent<T>(); if (c != null) return c; }
-			return null;
-		}
 		public T[] GetComponentsInChildren<T>() where T : class
 		{
 			List<T> l = new List<T>();
@@ -157,7 +150,6 @@ namespace UnityEngine
 		public bool CompareTag(string t) { return gameObject.tag == t; }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : class { return gameObject.GetComponentsInChildren<T>(); }
 		public T GetComponentInParent<T>() where T : class { return gameObject.GetComponentInParent<T>(); }
 	}
@@ -181,22 +173,11 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 
 		public Transform parent { get { return parentT; } set { SetParent(value, true); } }
-		public Transform root { get { return parentT == null ? this : parentT.root; } }
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int i) { return children[i]; }
+		public Transform Find(string n) { return children.Find(c => c.name == n); }
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-		public Transform Find(string n)
-		{
-			Transform t = this;
-			foreach (string part in n.Split('/'))
-			{
-				t = t.children.Find(c => c.name == part);
-				if (t == null) return null;
-			}
-			return t;
-		}
 
-		public void SetParent(Transform p) { SetParent(p, true); }
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			Vector3 pos = position, scale = lossyScale;
@@ -227,8 +208,6 @@ namespace UnityEngine
 			get { return parentT == null ? localPosition : parentT.TransformPoint(localPosition); }
 			set { localPosition = parentT == null ? value : parentT.InverseTransformPoint(value); }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
@@ -239,7 +218,6 @@ namespace UnityEngine
 			Vector3 s = lossyScale, l = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(l.x / s.x, l.y / s.y, l.z / s.z);
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
 		public void LookAt(Vector3 target)
 		{
@@ -248,8 +226,6 @@ namespace UnityEngine
 		}
 		public void LookAt(Transform target) { LookAt(target.position); }
 		public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-		public void Translate(Vector3 d) { position += rotation * d; }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -260,7 +236,6 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, rate = repeatRate }); }
 		public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == (object)this); }
 		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == (object)this && i.method == methodName); }
-		public bool IsInvoking(string methodName) { return Engine.invokes.Exists(i => i.owner == (object)this && i.method == methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
@@ -271,8 +246,6 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, value == null ? null : new object[] { value }), methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
 	}
 
 	public sealed class Coroutine
@@ -371,16 +344,13 @@ namespace UnityEngine
 		public virtual void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex) { }
 	}
 
-	public class AudioClip : Object { }
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public float volume = 1f;
 		public bool loop;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void PlayOneShot(AudioClip c) { }
 	}
 	public static class AudioListener
 	{

@@ -10,7 +10,7 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public bool isKinematic, useGravity = true;
+		public bool isKinematic;
 		public float mass = 1f;
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(Vector3 force, ForceMode mode)
@@ -193,7 +193,6 @@ namespace UnityEngine
 
 		public bool SetDestination(Vector3 target) { destination = target; moving = true; return true; }
 		public void Stop() { moving = false; velocity = Vector3.zero; }
-		public void Resume() { moving = true; }
 		public bool Warp(Vector3 position) { transform.position = position; return true; }
 
 		internal void Move(float dt)

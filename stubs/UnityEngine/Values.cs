@@ -27,9 +27,7 @@ namespace UnityEngine
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 		public static Vector3 down { get { return new Vector3(0, -1, 0); } }
 		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
-		public static Vector3 back { get { return new Vector3(0, 0, -1); } }
 		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
-		public static Vector3 left { get { return new Vector3(-1, 0, 0); } }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
 		public float magnitude { get { return (float)Math.Sqrt(sqrMagnitude); } }
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
@@ -63,7 +61,6 @@ namespace UnityEngine
 			float s = (float)Math.Sin(h);
 			return new Quaternion(axis.x * s, axis.y * s, axis.z * s, (float)Math.Cos(h));
 		}
-		public static Quaternion AngleAxis(float angle, Vector3 axis) { return Axis(axis.normalized, angle); }
 		// Unity's order: about Z, then X, then Y.
 		public static Quaternion Euler(float x, float y, float z) { return Axis(Vector3.up, y) * Axis(Vector3.right, x) * Axis(Vector3.forward, z); }
 		public static Quaternion Euler(Vector3 e) { return Euler(e.x, e.y, e.z); }
@@ -86,18 +83,6 @@ namespace UnityEngine
 		}
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
 
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				Vector3 f = this * Vector3.forward, u = this * Vector3.up, r = this * Vector3.right;
-				float ex = (float)(Math.Asin(Mathf.Clamp(-f.y, -1, 1)) * 180 / Math.PI);
-				float ey = (float)(Math.Atan2(f.x, f.z) * 180 / Math.PI);
-				float ez = (float)(Math.Atan2(r.y, u.y) * 180 / Math.PI);
-				return new Vector3((ex + 360) % 360, (ey + 360) % 360, (ez + 360) % 360);
-			}
-		}
-
 		public static Quaternion operator *(Quaternion a, Quaternion b)
 		{
 			return new Quaternion(
@@ -111,15 +96,6 @@ namespace UnityEngine
 			Quaternion p = q * new Quaternion(v.x, v.y, v.z, 0) * Inverse(q);
 			return new Vector3(p.x, p.y, p.z);
 		}
-		public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			if (a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w < 0) b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
-			Quaternion q = new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t);
-			float m = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
-			return new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
-		}
-		public static Quaternion Slerp(Quaternion a, Quaternion b, float t) { return Lerp(a, b, t); }
 	}
 
 	public struct Color
@@ -129,8 +105,6 @@ namespace UnityEngine
 		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 		public static Color white { get { return new Color(1, 1, 1); } }
 		public static Color black { get { return new Color(0, 0, 0); } }
-		public static Color red { get { return new Color(1, 0, 0); } }
-		public static Color clear { get { return new Color(0, 0, 0, 0); } }
 		public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
 		public static bool operator !=(Color x, Color y) { return !(x == y); }
 		public override bool Equals(object o) { return o is Color && this == (Color)o; }
@@ -164,22 +138,10 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public const float Deg2Rad = (float)(Math.PI / 180), Rad2Deg = (float)(180 / Math.PI);
 		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
-		public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
 		public static float Abs(float v) { return Math.Abs(v); }
-		public static float Min(float a, float b) { return Math.Min(a, b); }
-		public static float Max(float a, float b) { return Math.Max(a, b); }
 		public static int Max(int a, int b) { return Math.Max(a, b); }
-		public static int Min(int a, int b) { return Math.Min(a, b); }
-		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-		public static float Sqrt(float v) { return (float)Math.Sqrt(v); }
-		public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
-		public static float MoveTowards(float c, float t, float d) { return Math.Abs(t - c) <= d ? t : c + Math.Sign(t - c) * d; }
-		public static int FloorToInt(float v) { return (int)Math.Floor(v); }
-		public static int CeilToInt(float v) { return (int)Math.Ceiling(v); }
-		public static int RoundToInt(float v) { return (int)Math.Round(v); }
 	}
 
 	public static class Random
@@ -188,7 +150,6 @@ namespace UnityEngine
 		public static void InitState(int seed) { rng = new System.Random(seed); }
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-		public static float value { get { return (float)rng.NextDouble(); } }
 	}
 
 	public static class Time
@@ -196,10 +157,6 @@ namespace UnityEngine
 		public static float fixedDeltaTime { get { return 0.02f; } set { } }
 		public static float deltaTime { get { return fixedDeltaTime; } }
 		public static float time { get { return Engine.frameCount * 0.02f; } }
-		public static float realtimeSinceStartup { get { return time; } }
-		public static float unscaledTime { get { return time; } }
-		public static int frameCount { get { return Engine.frameCount; } }
-		public static float timeScale = 1f;
 	}
 
 	public static class LayerMask
@@ -225,16 +182,14 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		public static bool[] mouseDown = new bool[3], mouseUp = new bool[3], mouseHeld = new bool[3];
+		public static bool[] mouseDown = new bool[3], mouseUp = new bool[3];
 		public static List<Touch> touches = new List<Touch>();
 		public static Dictionary<string, float> axes = new Dictionary<string, float>();
 		public static bool GetMouseButtonDown(int b) { return mouseDown[b]; }
 		public static bool GetMouseButtonUp(int b) { return mouseUp[b]; }
-		public static bool GetMouseButton(int b) { return mouseHeld[b]; }
 		public static int touchCount { get { return touches.Count; } }
 		public static Touch GetTouch(int i) { return touches[i]; }
 		public static float GetAxis(string name) { float v; return axes.TryGetValue(name, out v) ? v : 0f; }
-		public static bool GetButtonDown(string name) { return false; }
 	}
 
 	public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16 }
@@ -245,9 +200,7 @@ namespace UnityEngine
 	{
 		public static RuntimePlatform platform = RuntimePlatform.Android;
 		public static SystemLanguage systemLanguage = SystemLanguage.English;
-		public static bool isEditor { get { return false; } }
 		public static void Quit() { Engine.quit = true; }
-		public static void OpenURL(string url) { }
 	}
 
 	public static class Debug
