@@ -14,10 +14,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes {
 		public static implicit operator bool (ObscuredBool obscured) {
 			return obscured.value;
 		}
-
-		public override string ToString () {
-			return value.ToString();
-		}
 	}
 
 	public struct ObscuredFloat {
@@ -33,10 +29,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes {
 
 		public static implicit operator float (ObscuredFloat obscured) {
 			return obscured.value;
-		}
-
-		public override string ToString () {
-			return value.ToString();
 		}
 	}
 }

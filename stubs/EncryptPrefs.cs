@@ -3,10 +3,6 @@ using UnityEngine;
 
 namespace AvoEx {
 	public static class EncryptPrefs {
-		public static float GetFloat (string key) {
-			return PlayerPrefs.GetFloat(key);
-		}
-
 		public static float GetFloat (string key, float defaultValue) {
 			return PlayerPrefs.GetFloat(key, defaultValue);
 		}
@@ -15,20 +11,12 @@ namespace AvoEx {
 			PlayerPrefs.SetFloat(key, value);
 		}
 
-		public static int GetInt (string key) {
-			return PlayerPrefs.GetInt(key);
-		}
-
 		public static int GetInt (string key, int defaultValue) {
 			return PlayerPrefs.GetInt(key, defaultValue);
 		}
 
 		public static void SetInt (string key, int value) {
 			PlayerPrefs.SetInt(key, value);
-		}
-
-		public static string GetString (string key) {
-			return PlayerPrefs.GetString(key);
 		}
 
 		public static string GetString (string key, string defaultValue) {

@@ -109,19 +109,6 @@ public class PhotonView : MonoBehaviour {
 		get { return ownerId == PhotonNetwork.player.ID || (ownerId == 0 && PhotonNetwork.isMasterClient); }
 	}
 
-	// The owning player; null for a scene object.
-	public PhotonPlayer owner {
-		get {
-			if (ownerId == 0) {
-				return null;
-			}
-			if (ownerId == PhotonNetwork.player.ID) {
-				return PhotonNetwork.player;
-			}
-			return new PhotonPlayer(ownerId);
-		}
-	}
-
 	public void TransferOwnership (int newOwnerId) {
 		ownerId = newOwnerId;
 	}
