@@ -25,7 +25,7 @@ public class Explosion : MonoBehaviour {
 				// Only blue-team players count as found.
 				if (opc.PCTeam == PunTeams.Team.blue){
 					coll.GetComponent <PhotonView>().RPC ("HitRPC",PhotonTargets.All, temp);
-					ViewManager.VM.Info.addText(opc.PlayerName + " (" + LangManager.LM.getLang(opc.SkinItemLang.ToString()) + ")" + LangManager.LM.getLang("hasfound"), 2f);
+					ViewManager.VM.Info.addText(string.Format(LangManager.LM.getLang("hasfound"), opc.PlayerName + " (" + LangManager.LM.getLang(opc.SkinItemLang.ToString()) + ")"), 2f);
 					GameManager.GM.HM.healHP(1);	
 					GameManager.GM.getPointPlay(coll.transform.position);
 				}
@@ -38,7 +38,7 @@ public class Explosion : MonoBehaviour {
 				Player_Controller opc = coll.transform.parent.GetComponent <Player_Controller>();
 				if (opc.PCTeam == PunTeams.Team.blue){
 					coll.transform.parent.GetComponent <PhotonView>().RPC ("HitRPC",PhotonTargets.All, temp);
-					ViewManager.VM.Info.addText(opc.PlayerName + " (" + LangManager.LM.getLang(opc.SkinItemLang.ToString()) + ")" + LangManager.LM.getLang("hasfound"), 2f);
+					ViewManager.VM.Info.addText(string.Format(LangManager.LM.getLang("hasfound"), opc.PlayerName + " (" + LangManager.LM.getLang(opc.SkinItemLang.ToString()) + ")"), 2f);
 					GameManager.GM.HM.healHP(1);
 					GameManager.GM.getPointPlay(coll.transform.position);
 				}

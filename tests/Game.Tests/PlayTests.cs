@@ -275,7 +275,10 @@ public class PlayTests
 		Assert.False(hs[0].Alive);
 		Assert.True(hs[1].Alive && ai.Alive);
 		Assert.Equal(10, GM.getGold());
-		Host.Handle("wait 1");
+		List<string> said = new List<string>();
+		Run(1f, said);
+		Assert.Contains(string.Format(LangManager.LM.getLang("hasfound"), hs[0].PlayerName + " (" + LangManager.LM.getLang(hs[0].SkinItemLang.ToString()) + ")"), said);
+		Assert.DoesNotContain(said, t => t.Contains("{0}"));
 		Assert.Null(GameObject.Find("Explosion"));
 		Assert.Null(GameObject.Find("Boom"));
 		Assert.Empty(Engine.Errors);
