@@ -54,7 +54,7 @@ public static class Host
 		return "unknown event: " + line + "\n";
 	}
 
-	/// <summary>A UI event: the method of the script on that object, with the argument as its type.</summary>
+	/// <summary>A UI event: the method of the script on that object, with the argument as its type (an empty text when none is given, as NGUI's input field gives).</summary>
 	public static void Call(string path, string method, string argument)
 	{
 		GameObject g = GameObject.Find(path);
@@ -67,7 +67,7 @@ public static class Host
 		if (argument != null || mi == null)
 		{
 			mi = Array.Find(c.GetType().GetMethods(), x => x.Name == cm[1] && x.GetParameters().Length == 1);
-			args = new object[] { Convert.ChangeType(argument, mi.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
+			args = new object[] { Convert.ChangeType(argument ?? "", mi.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) };
 		}
 		mi.Invoke(c, args);
 	}

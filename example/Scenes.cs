@@ -144,6 +144,8 @@ public static class Scenes
 		s.gameObject.AddComponent<MusicOption>();
 		Secret secret = Obj("Secret", UM.Option).AddComponent<Secret>();
 		secret.t = Label("SecretInfo", UM.Option, false).gameObject;
+		// NGUI's toggle calls its handler once as it starts, with its starting value (off).
+		secret.OnChange(false);
 		Label("Review", UM.Option).gameObject.AddComponent<IphoneDis>();
 		UM.Server = Obj("Server", VM.Menu);
 		UM.Channel = Obj("Channel", VM.Menu);

@@ -2,6 +2,7 @@
 // simulated time, input that the host sets, and the project settings the host fills.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -199,7 +200,10 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static RuntimePlatform platform = RuntimePlatform.Android;
-		public static SystemLanguage systemLanguage = SystemLanguage.English;
+		// The machine's language, as the device's is on a phone: the UI culture's language (it follows
+		// LANG) by its English name, else unknown.
+		public static SystemLanguage systemLanguage = Language(CultureInfo.CurrentUICulture.EnglishName.Split(' ')[0]);
+		static SystemLanguage Language(string name) { SystemLanguage l; return Enum.TryParse(name, out l) ? l : SystemLanguage.Unknown; }
 		public static void Quit() { Engine.quit = true; }
 	}
 

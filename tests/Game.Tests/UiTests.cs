@@ -181,15 +181,12 @@ public class OptionTests
 	}
 
 	[Fact]
-	public void SecretIgnoresTheFirstChangeThenSetsTheModeAndShowsItsNoteForEightSeconds()
+	public void SecretSetsTheModeAndShowsItsNoteForEightSeconds()
 	{
 		Game.Boot("Tester");
 		Host.Handle("call UI Root UIManager.OptionOpen");
 		GameObject note = GameObject.Find("UI Root/Menu/Option/Secret").GetComponent<Secret>().t;
-		Host.Handle("call UI Root/Menu/Option/Secret Secret.OnChange true");
-		Assert.False(GameManager.GM.Secret);
 		Assert.False(note.activeSelf);
-
 		Host.Handle("call UI Root/Menu/Option/Secret Secret.OnChange true");
 		Assert.True(GameManager.GM.Secret);
 		Engine.Run(7.9f);
