@@ -28,6 +28,8 @@ public class GameManager : MonoBehaviour {
 	public int RoomSize = 8;
 	int Exp,Level;
 	ArrayList AIList = new ArrayList();
+	// Each AI player's level, drawn at join, by its place in AIList.
+	ArrayList AILevel = new ArrayList();
 	GameObject Map;
 	Player_Controller myPC;
 
@@ -93,10 +95,15 @@ public class GameManager : MonoBehaviour {
 		PhotonNetwork.CreateRoom("single");
 		PhotonNetwork.Instantiate("JoinPlayer",Vector3.zero,Quaternion.identity,0,new object[]{NickName,Level});
 		AIList.Clear();
+		AILevel.Clear();
 		for(int i=1;i<RoomSize;i++){
+			// A name no other player in the room has.
 			string n=LangManager.LM.getAINAME();
+			while(n==NickName || AIList.Contains(n)){n=LangManager.LM.getAINAME();}
 			AIList.Add(n);
-			PhotonNetwork.Instantiate("JoinPlayer",Vector3.zero,Quaternion.identity,0,new object[]{n,Random.Range(1,30)});
+			AILevel.Add(Random.Range(1,30));
+			// Each AI player stands as another player's client in the room.
+			PhotonNetwork.Instantiate("JoinPlayer",Vector3.zero,Quaternion.identity,0,new object[]{n,AILevel[i-1]}).GetComponent<PhotonView>().ownerId=i+1;
 		}
 		ViewManager.VM.Alert.addText(LangManager.LM.getLang("single"),2f);
 		ViewManager.VM.inGame();
@@ -208,7 +215,7 @@ public class GameManager : MonoBehaviour {
 	Player_Controller SpawnPlayer (string n,bool tagger,bool ai,bool revived) {
 		int skin=tagger?Random.Range(0,StaticManager.SkinCount):1000+Random.Range(1,StaticManager.getItemCount(MM.Type));
 		string rgb=ai?"1:1:1":AvoEx.EncryptPrefs.GetFloat("r",1f)+":"+AvoEx.EncryptPrefs.GetFloat("g",1f)+":"+AvoEx.EncryptPrefs.GetFloat("b",1f);
-		object[] data=new object[]{n,skin,ai,ai?false:Secret,ai?Random.Range(1,30):Level,revived,rgb};
+		object[] data=new object[]{n,skin,ai,ai?false:Secret,ai?AILevel[AIList.IndexOf(n)]:Level,revived,rgb};
 		GameObject go=PhotonNetwork.Instantiate("Player",MM.HiderPoint[MM.Type],Quaternion.identity,0,data);
 		Player_Controller pc=go.GetComponent<Player_Controller>();
 		if(!ai){

@@ -219,7 +219,7 @@ public class OptionTests
 public class PlayerListTests
 {
 	[Fact]
-	public void TheUserListMarksTheLocalPlayerAndHidesWhenNobodyIsIn()
+	public void TheUserListMarksTheLocalPlayerOnlyAndEachAIPlayerOnceWithItsLevelAndHidesWhenNobodyIsIn()
 	{
 		Game.Boot("Tester");
 		Host.Handle("call UI Root UIManager.ListOpen");
@@ -228,8 +228,16 @@ public class PlayerListTests
 		Ui.ListsInRoom();
 		string text = ViewManager.VM.UM.List.GetComponent<UILabel>().text;
 		Assert.StartsWith("[B7F0B1][FF]Tester[CC]1\n", text);
+		Assert.Single(text.Split('\n'), l => l.StartsWith("[B7F0B1]"));
 		Assert.Contains("\n[FFFFFF][FF]Bob[CC]1\n", text);
 		Assert.EndsWith("\n[b][B2EBF4]-  9  -", text);
+
+		// The AI players, spawned in the round, carry their listed level on the name tag.
+		Engine.Run(StaticManager.GameWaitTime + 1);
+		Player_Controller[] ai = System.Array.FindAll(Object.FindObjectsOfType<Player_Controller>(), pc => pc.AI);
+		Assert.Equal(7, ai.Length);
+		foreach (Player_Controller pc in ai)
+			Assert.Single(text.Split('\n'), l => l.Contains("[FF]" + pc.PlayerName + "[CC]") && l.EndsWith("[CC]" + pc.LM.text.Substring(3)));
 		Assert.Empty(Engine.Errors);
 	}
 
