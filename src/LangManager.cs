@@ -365,9 +365,7 @@ public partial class LangManager : MonoBehaviour {
             Lang[1].Add("outmap", "맵을 이탈했거나 다른사물과 겹쳐졌습니다");
             Lang[1].Add("farrange", "거리가 너무 멉니다");
             Lang[1].Add("village", "마을");
-            // This literal holds an escaped backslash followed by n. It shows as the two
-            // characters, not as a line break, unlike the \n used in the other blocks.
-            Lang[1].Add("serverfull", "서버가 가득찼습니다. 싱글모드로 연결됩니다\\n잠시후 재접속 해주세요");
+            Lang[1].Add("serverfull", "서버가 가득찼습니다. 싱글모드로 연결됩니다\n잠시후 재접속 해주세요");
             Lang[1].Add("single", "싱글모드");
 
 
@@ -713,7 +711,7 @@ public partial class LangManager : MonoBehaviour {
             Lang[4].Add("start", "petak umpet dimulai");
             Lang[4].Add("hidewin", "tim yang bersembunyi menang!");
             Lang[4].Add("seekwin", "tim pencari menang!");
-            Lang[4].Add("timeover", "TimeOver\nTim yang mencari menang!");
+            Lang[4].Add("timeover", "TimeOver\nTim yang bersembunyi menang!");
             Lang[4].Add("gamewait", "sedang memuat permainan");
             Lang[4].Add("taggerinfo", "selama orang lain sedang bersembunyi ingatlah peta dan carilah orang yang sedang bersembunyi!");
             Lang[4].Add("punch", "jika menemukan objek milik orang yang sedang bersembunyi tolong tekan untuk memukul");
@@ -948,9 +946,7 @@ public partial class LangManager : MonoBehaviour {
             Lang[5].Add("gamelist", "Game Player");
             Lang[5].Add("exit", "[FF3636]Game Exit?");
             Lang[5].Add("mexit", "[FF3636]Wegen des Verlassens während des Spiels -50 Gold!");
-            // Holds an escaped backslash followed by n, so it shows as those two characters rather
-            // than a line break.
-            Lang[5].Add("mexitn", "[FF3636]Wenn du beenden wirst im Spiel -50 Gold \\ nWenn du das Menü verlassen möchtest?");
+            Lang[5].Add("mexitn", "[FF3636]Wenn du beenden wirst im Spiel -50 Gold \nWenn du das Menü verlassen möchtest?");
             Lang[5].Add("shop", "Shop");
             Lang[5].Add("nickchange", "Namensänderung");
             Lang[5].Add("joymode", "Joystick-Modus");

@@ -30,9 +30,8 @@ public class ListUserBlock : MonoBehaviour
         }
     }
     /// <summary>
-    /// The name passed in carries the colour prefix added in OnEnable, so it is matched with
-    /// Contains rather than equality. A short nick that appears inside the chosen text can match
-    /// first, for example "g" inside "[FF0000]g...".
+    /// The name passed in carries the colour prefix added in OnEnable, so it is matched against
+    /// the whole entry that OnEnable made for each player.
     /// </summary>
     public void Block(string name)
     {
@@ -40,7 +39,7 @@ public class ListUserBlock : MonoBehaviour
         {
             Transform Change = GameManager.GM.playerList.GetChild(i);
             JoinPlayer jp = Change.GetComponent<JoinPlayer>();
-            if (name.Contains(jp.Nick))
+            if (name == (jp.block ? "[FF0000]" : "[FFFFFF]") + jp.Nick)
             {
                 jp.block = !jp.block;
                 if (jp.block)

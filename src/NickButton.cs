@@ -102,6 +102,7 @@ public class NickButton : MonoBehaviour {
 			ViewManager.VM.inMenu();
 			GameManager.GM.NickName = n;
 			Nick.SetActive(false);
+			click = false;
 		}
 
 		// The loading overlay is hidden on every path.

@@ -23,6 +23,7 @@ public class UI_AlertText : MonoBehaviour {
 	public void addText(string s,float t){
 		Q.Add(new object[]{s,t,false});
 		ss=true;
+		StopCoroutine("AlertThread");
 		StartCoroutine("AlertThread");
 	}
 	public void addTextDonstart(string s,float t){
@@ -30,12 +31,14 @@ public class UI_AlertText : MonoBehaviour {
 		if(Q.Count<=1){
 			Q.Add(new object[]{s,t,false});
 			ss=true;
+			StopCoroutine("AlertThread");
 			StartCoroutine("AlertThread");
 		}
 	}
 	public void addDontVisibleText(string s,float t){
 		Q.Add(new object[]{s,t,true});
 		ss=true;
+		StopCoroutine("AlertThread");
 		StartCoroutine("AlertThread");
 	}
 	public void DisAlret(){

@@ -44,9 +44,10 @@ public class UI_CountText : MonoBehaviour {
 	
 	public void setCountTimestamp(int t){
 		// Seconds left until t on the Photon server clock. It starts only for 2 to 99 seconds.
-		count = (int)(t-PhotonNetwork.time);
-		if(count<100 && count>1){
+		int c = (int)(t-PhotonNetwork.time);
+		if(c<100 && c>1){
 		StopCoroutine("CountThread");
+		count=c;
 		countstart=true;
 		StartCoroutine("CountThread");
 		}

@@ -85,20 +85,23 @@ public class NickTests
 		server.Start();
 		Through(server.Port, () =>
 		{
-			Game.Boot("Old", 350);
+			Game.Boot("Old", 650);
 			Host.Handle("call UI Root UIManager.NickChangeOpen");
 			Host.Handle(Change + "OnChanged Newer");
 			Engine.Run(0.1f);
 			Assert.Equal("Newer", Nick());
 			Assert.Equal("Newer", GameManager.GM.NickName);
-			Assert.Equal(50, GameManager.GM.getGold());
-			Assert.Equal("50", ViewManager.VM.GoldText.text);
+			Assert.Equal(350, GameManager.GM.getGold());
+			Assert.Equal("350", ViewManager.VM.GoldText.text);
 			Assert.False(Shown(ViewManager.VM.UM.NickChange));
 
 			Host.Handle("call UI Root UIManager.NickChangeOpen");
+			Host.Handle(Change + "OnChanged Newest");
+			Engine.Run(0.1f);
+			Host.Handle("call UI Root UIManager.NickChangeOpen");
 			Host.Handle(Change + "OnChanged Other");
-			Assert.Equal("Newer Welcome!|Insufficient coins!", Alerts(5f));
-			Assert.Equal("Newer", Nick());
+			Assert.Equal("Newer Welcome!|Newest Welcome!|Insufficient coins!", Alerts(6f));
+			Assert.Equal("Newest", Nick());
 			Assert.Equal(50, GameManager.GM.getGold());
 		});
 		server.Stop();

@@ -191,7 +191,7 @@ public class PlayTests
 		TapOn(hs[0]);
 		Run(0.2f, said);
 		TapOn(hs[1]);
-		Run(1.1f, said);
+		Run(4f, said);
 		Assert.True(hs[0].Alive && hs[1].Alive);
 		Assert.Contains(LangManager.LM.getLang("farrange"), said);
 		Assert.Equal(5, Hearts());

@@ -94,7 +94,7 @@ public class RoundTests
 
 		Assert.InRange((int)GM.GameReady.instantiationData[0] - PhotonNetwork.time, StaticManager.GameReadyTime - 2, StaticManager.GameReadyTime);
 		EndIn(GM.GameReady, 1);
-		alerts.AddRange(Game.Watch(Alert, 2));
+		alerts.AddRange(Game.Watch(Alert, 4));
 		Assert.True(GM.GameReady == null);
 		Assert.Equal(new[] { "Single Mode", GM.Team == PunTeams.Team.red ? "Tagger Team" : "Hide Team", "Game Start" }, alerts.Distinct());
 		Assert.Equal((int)((int)GM.GameStart.instantiationData[0] - PhotonNetwork.time), GM.GameTimes);
@@ -121,7 +121,7 @@ public class RoundTests
 		Random.InitState(2); // the local player is a tagger
 		Seek();
 		EndIn(GM.GameStart, 121, 0);
-		List<string> seen = Shown(10, ViewManager.VM.Alert, ViewManager.VM.Info);
+		List<string> seen = Shown(14, ViewManager.VM.Alert, ViewManager.VM.Info);
 		EndIn(GM.GameStart, 46, 0);
 		seen.AddRange(Shown(3, ViewManager.VM.Alert, ViewManager.VM.Info));
 		Assert.Equal(PunTeams.Team.red, GM.Team);

@@ -33,16 +33,16 @@ public class AlertRuleTests
 	[Fact]
 	public void ABurstShowsFasterByOneTenthPerQueuedTextUpToTwice()
 	{
-		// Each add starts another AlertThread, so a burst of n steps n times a frame; a text then
-		// shows (0.5 s fade-in + its time) / (n * boost), boost = 1 + 0.1 * the texts queued.
+		// One AlertThread runs however many are added; a text shows (0.5 s fade-in + its time) /
+		// boost, boost = 1 + 0.1 * the texts queued when it is taken.
 		foreach (int n in new[] { 5, 15 })
 		{
 			Game.Boot();
 			UI_AlertText alert = ViewManager.VM.Alert;
-			for (int i = 0; i < n; i++) alert.addText("t" + i, 20f);
+			for (int i = 0; i < n; i++) alert.addText("t" + i, 2f);
 			var spans = Ui.Spans(alert.GetComponent<UILabel>(), 8f);
-			if (n == 5) Assert.InRange(spans[1].s, 2.85f, 3.0f);
-			else for (int i = 1; i <= 5; i++) Assert.InRange(spans[i].s, 0.64f, 0.72f);
+			if (n == 5) Assert.InRange(spans[1].s, 1.75f, 1.85f);
+			else for (int i = 1; i <= 4; i++) Assert.InRange(spans[i].s, 1.25f, 1.35f);
 		}
 		Assert.Empty(Engine.Errors);
 	}
@@ -62,7 +62,7 @@ public class AlertRuleTests
 		alert.addText("next", 1f);
 		var spans = Ui.Spans(label, 4f);
 		Assert.Equal(new[] { "brief", "next" }, spans.Select(x => x.text));
-		Assert.InRange(spans[0].s, 0.1f, 0.4f);
+		Assert.InRange(spans[0].s, 0.4f, 0.5f);
 		Assert.True(label.alpha <= 0);
 	}
 
@@ -132,6 +132,8 @@ public class CountTests
 		count.setCountTimestamp(2);
 		Assert.Equal(" ", label.text);
 		Assert.False(SoundManager.SM.CountSound.isPlaying);
+		count.setCount(3);
+		Assert.Equal("2", label.text);
 		count.setCountTimestamp(3);
 		Assert.Equal("1", label.text);
 		count.setCountTimestamp(100);
@@ -293,6 +295,11 @@ public class BlockTests
 		Host.Handle("call UI Root/InfoPanel/List2 ListUserBlock.Block nobody");
 		Assert.False(panel.activeSelf);
 		Assert.Equal(lines, chat.Count);
+
+		Host.Handle("remote Tester2");
+		Host.Handle("call UI Root UIManager.ListOpen");
+		Host.Handle("call UI Root/InfoPanel/List2 ListUserBlock.Block [FFFFFF]Tester2");
+		Assert.Equal("[FFC19E]Tester2 OFF", chat.Last());
 		Assert.Empty(Engine.Errors);
 	}
 }
