@@ -60,9 +60,9 @@ public class JoystickController : MonoBehaviour {
 		// The stick turns the player left and right (rote_speed degrees a step) and walks it
 		// forward and back; the camera stands behind it at its ViewPoint.
 		if(h!=0){
-			PC.transform.Rotate(new Vector3(0, h * (float)PC.rote_speed, 0));
+			PC.transform.Rotate(new Vector3(0, h * PC.rote_speed, 0));
 		}
-		float speed=v * ((float)PC.move_speed + (float)PC.addSpeed - (float)PC.lowSpeed) * walk;
+		float speed=v * (PC.move_speed + PC.addSpeed - PC.lowSpeed) * walk;
 		Vector3 move=PC.transform.forward * speed;
 		PC.rb.velocity=new Vector3(move.x, PC.rb.velocity.y, move.z);
 		PC.ani.SetFloat("Speed", Mathf.Abs(speed));

@@ -86,7 +86,7 @@ public class NickButton : MonoBehaviour {
 			GameManager.GM.NickName = n;
 			Nick.SetActive(false);
 			click = false;
-		}else if(www.text.Trim().ToString().Equals("exist")){ViewManager.VM.Alert.addText(LangManager.LM.getLang("nickexist"), 3f); click = false;}
+		}else if(www.text.Trim().Equals("exist")){ViewManager.VM.Alert.addText(LangManager.LM.getLang("nickexist"), 3f); click = false;}
 		else{
 			// The add request's response is not read; the name is saved once it completes.
 			if(change){GameManager.GM.addGold(-300);}

@@ -228,8 +228,7 @@ public class Player_Controller : MonoBehaviour
             {
                 GameManager.GM.JC.setController(2);
                 GameManager.GM.HM.setHP(1);
-                is_TriggerChecker its = null;
-                its = Item.GetComponent<is_TriggerChecker>();
+                is_TriggerChecker its = Item.GetComponent<is_TriggerChecker>();
                 if (MR != null && its == null)
                 {
                     BoxCollider bc = Item.AddComponent<BoxCollider>();
@@ -611,7 +610,7 @@ public class Player_Controller : MonoBehaviour
                     }
                     else if (t.phase == TouchPhase.Ended && Vector2.Distance(tb, t.position) < punf)
                     {
-                        Hit((Vector3)t.position);
+                        Hit(t.position);
                     }
                 }
             }
@@ -930,7 +929,7 @@ public class Player_Controller : MonoBehaviour
             }
             else
             {
-                if (((string)o[1]).Equals((string)GameManager.GM.NickName) == false)
+                if (((string)o[1]).Equals(GameManager.GM.NickName) == false)
                 {
                     if (o.Length > 2)
                     {
@@ -945,7 +944,7 @@ public class Player_Controller : MonoBehaviour
         }
         else
         {
-            if (((string)o[1]).Equals((string)GameManager.GM.NickName) == false)
+            if (((string)o[1]).Equals(GameManager.GM.NickName) == false)
             {
                 if ((int)o[2] > 3)
                 {

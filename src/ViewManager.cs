@@ -28,8 +28,8 @@ public class ViewManager : MonoBehaviour {
 		}else if(Application.platform==RuntimePlatform.IPhonePlayer){
 			Advertisement.Initialize("IOS_GAME_ID");
 		}
-		// Gold is stored with a 2312 offset. The default 2312 shows 0; a stored 2400 shows 88.
-		GoldText.text=""+(int)(AvoEx.EncryptPrefs.GetInt("Gold",2312)-2312);
+		// Gold is stored with the StaticManager.SecretKey offset, so the default shows 0.
+		GoldText.text=""+(AvoEx.EncryptPrefs.GetInt("Gold",StaticManager.SecretKey)-StaticManager.SecretKey);
 		VM.inLogin();
 		Login.SetActive(true);
 	}
