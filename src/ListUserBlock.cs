@@ -13,11 +13,11 @@ public class ListUserBlock : MonoBehaviour
         UP.Clear();
         for (int i = 0; i < GameManager.GM.playerList.childCount; i++)
         {
-            Transform Change = GameManager.GM.playerList.GetChild(i);
+            Transform player = GameManager.GM.playerList.GetChild(i);
             // The local player's own entry is left out so a player can't block themselves.
-            if (!Change.GetComponent<PhotonView>().isMine)
+            if (!player.GetComponent<PhotonView>().isMine)
             {
-                JoinPlayer jp = Change.GetComponent<JoinPlayer>();
+                JoinPlayer jp = player.GetComponent<JoinPlayer>();
                 if (jp.block)
                 {
                     UP.AddItem("[FF0000]" + jp.Nick);
@@ -37,8 +37,8 @@ public class ListUserBlock : MonoBehaviour
     {
         for (int i = 0; i < GameManager.GM.playerList.childCount; i++)
         {
-            Transform Change = GameManager.GM.playerList.GetChild(i);
-            JoinPlayer jp = Change.GetComponent<JoinPlayer>();
+            Transform player = GameManager.GM.playerList.GetChild(i);
+            JoinPlayer jp = player.GetComponent<JoinPlayer>();
             if (name == (jp.block ? "[FF0000]" : "[FFFFFF]") + jp.Nick)
             {
                 jp.block = !jp.block;

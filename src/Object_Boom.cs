@@ -9,7 +9,7 @@ public class Object_Boom : MonoBehaviour {
 	public void Setting (Player_Controller p) {
 		PC = p;
 		// Without a hit, the bomb disappears after 3 seconds.
-		Invoke("x", 3f);
+		Invoke("dis", 3f);
 	}
 
 	public void OnCollisionEnter(Collision coll){
@@ -21,7 +21,7 @@ public class Object_Boom : MonoBehaviour {
 		}
 	}
 
-	void x () {
+	void dis () {
 		Destroy(gameObject);
 	}
 }

@@ -172,9 +172,9 @@ public class Player_Controller : MonoBehaviour
             if (checkcount >= 4)
             {
                 center = false;
-                Vector3[] v = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
-                Vector3 v5 = v[Random.Range(0, v.Length)];
-                transform.position = new Vector3(v5.x, 2.5f, v5.z);
+                Vector3[] spots = GameManager.GM.MM.ItemPostion[GameManager.GM.MM.Type];
+                Vector3 spot = spots[Random.Range(0, spots.Length)];
+                transform.position = new Vector3(spot.x, 2.5f, spot.z);
                 checkcount = 0;
                 if (Lock)
                 {
@@ -1000,9 +1000,9 @@ public class Player_Controller : MonoBehaviour
     public void HitBoomRPC(object[] o)
     {
         GameObject obj = (GameObject)Instantiate(Resources.Load("Object/Boom"), (Vector3)o[0], (Quaternion)o[1]);
-        Rigidbody rig2 = obj.GetComponent<Rigidbody>();
-        rig2.AddForce((Vector3)o[2], ForceMode.VelocityChange);
-        rig2.AddTorque(new Vector3(0, 15f, 0));
+        Rigidbody rig = obj.GetComponent<Rigidbody>();
+        rig.AddForce((Vector3)o[2], ForceMode.VelocityChange);
+        rig.AddTorque(new Vector3(0, 15f, 0));
         obj.GetComponent<Object_Boom>().Setting(this);
     }
 
@@ -1022,15 +1022,15 @@ public class Player_Controller : MonoBehaviour
         }
     }
 
-    public void Hit(Vector3 vvv)
+    public void Hit(Vector3 screenPoint)
     {
         RaycastHit hit;
-        Ray ray = Camera.main.ScreenPointToRay(vvv);
+        Ray ray = Camera.main.ScreenPointToRay(screenPoint);
 
-        if (vvv.x > Screen.width / 800f * 195 && vvv.x < Screen.width / 800f * 605 && Physics.Raycast(ray, out hit, 20))
+        if (screenPoint.x > Screen.width / 800f * 195 && screenPoint.x < Screen.width / 800f * 605 && Physics.Raycast(ray, out hit, 20))
         {
-            Vector3 v5 = (ray.origin + ray.direction * (hit.distance - 0.1f));
-            if (Vector3.Distance(v5, ViewPoint.position) < 4.7f)
+            Vector3 point = (ray.origin + ray.direction * (hit.distance - 0.1f));
+            if (Vector3.Distance(point, ViewPoint.position) < 4.7f)
             {
                 if (GameManager.GM.GameTimes > 50)
                 {
@@ -1049,7 +1049,7 @@ public class Player_Controller : MonoBehaviour
                         ani.SetBool("Hit", true);
                         object[] obj = new object[3];
                         TagCount++;
-                        obj[0] = v5;
+                        obj[0] = point;
                         obj[1] = PlayerName;
                         obj[2] = TagCount;
                         PC.pv.RPC("HitRPC", PhotonTargets.All, obj);
@@ -1066,15 +1066,15 @@ public class Player_Controller : MonoBehaviour
                         if (GameManager.GM.Hider.childCount <= 1)
                         {
                             ViewManager.VM.Alert.addText(LangManager.LM.getLang("lasttag"), 4);
-                            GameManager.GM.getPointPlay(v5);
+                            GameManager.GM.getPointPlay(point);
                         }
-                        GameManager.GM.getPointPlay(v5);
+                        GameManager.GM.getPointPlay(point);
                     }
                 }
                 else
                 {
                     ani.SetBool("Hit", true);
-                    pv.RPC("HitEffRPC", PhotonTargets.All, v5);
+                    pv.RPC("HitEffRPC", PhotonTargets.All, point);
                     if (GameManager.GM.GameTimes > 50 && GameManager.GM.HM.HPHit() == true)
                     {
                         Alive = false;

@@ -23,7 +23,7 @@ public class Secret : MonoBehaviour
             }
             t.SetActive(true);
             // The string must match the method name; t hides after eight seconds.
-            Invoke("bb", 8);
+            Invoke("dis", 8);
         }
         else
         {
@@ -32,7 +32,7 @@ public class Secret : MonoBehaviour
     }
 
 
-    void bb()
+    void dis()
     {
         t.SetActive(false);
     }

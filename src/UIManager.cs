@@ -72,9 +72,9 @@ public class UIManager : MonoBehaviour {
 		if(!StaticManager.firstexe){
 			BWait();
 		}
-		// BB adds 0.007 fill every 0.1 s, so an empty button needs about 143 ticks, roughly 14.3
+		// BFill adds 0.007 fill every 0.1 s, so an empty button needs about 143 ticks, roughly 14.3
 		// seconds, to unlock.
-		InvokeRepeating("BB",0.1f,0.1f);
+		InvokeRepeating("BFill",0.1f,0.1f);
 		StaticManager.firstexe=false;
 	}
 	void Start () {
@@ -93,7 +93,7 @@ public class UIManager : MonoBehaviour {
 			ST.fillAmount=0f;CT.fillAmount=0f;OT.fillAmount=0f;
 		}
 	}
-	void BB(){
+	void BFill(){
 		if(!SB.enabled){
 			// Only ST is checked, because all three fills grow in step.
 			if(ST.fillAmount>=1){
