@@ -28,8 +28,7 @@ public class ViewManager : MonoBehaviour {
 		}else if(Application.platform==RuntimePlatform.IPhonePlayer){
 			Advertisement.Initialize("IOS_GAME_ID");
 		}
-		// Gold is stored with the StaticManager.SecretKey offset, so the default shows 0.
-		GoldText.text=""+(AvoEx.EncryptPrefs.GetInt("Gold",StaticManager.SecretKey)-StaticManager.SecretKey);
+		GoldText.text=""+GameManager.GM.getGold();
 		VM.inLogin();
 		Login.SetActive(true);
 	}
